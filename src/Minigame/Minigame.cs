@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Code.Gameplay.Minigame
+{
+  [Game]
+  public class Minigame : IComponent
+  {
+    
+  }
+}

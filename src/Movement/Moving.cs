@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Code.Gameplay.Movement
+{
+  [Game] // Component marker
+  public class Moving : IComponent
+  {
+    
+  }
+}

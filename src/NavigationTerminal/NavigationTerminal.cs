@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Code.Gameplay.NavigationTerminal
+{
+  [Game]
+  public class NavigationTerminal : IComponent
+  {
+    
+  }
+}
