@@ -12,7 +12,6 @@ using Code.Gameplay.Interaction;
 using Code.Gameplay.InteractionPointer;
 using Code.Gameplay.InteractionPointer.Behaviours;
 using Code.Gameplay.Minigame;
-using Code.Gameplay.Minigame.Behaviours;
 using Code.Gameplay.Movement;
 using Code.Gameplay.Navigation;
 using Code.Gameplay.NavigationTerminal;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Code.Shared.Common.Entity;
 using Entitas;
 
 namespace Code.Gameplay.WardroomTerminal.Systems

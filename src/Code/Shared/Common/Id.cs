@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Code.Shared.Common
+{
+    [Game]
+    public class Id : IComponent
+    {
+        public int Value;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Code.Shared.Infrastructure.Identifiers
+{
+    public interface IIdentifierService
+    {
+        int Next();
+    }
+}

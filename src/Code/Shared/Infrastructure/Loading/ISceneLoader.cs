@@ -1,0 +1,9 @@
+using System;
+
+namespace Code.Shared.Infrastructure.Loading
+{
+    public interface ISceneLoader
+    {
+        void LoadScene(string name, Action onLoaded = null);
+    }
+}

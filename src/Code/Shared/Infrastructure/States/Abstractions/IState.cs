@@ -1,0 +1,7 @@
+namespace Code.Shared.Infrastructure.States.Abstractions
+{
+    public interface IState : IExitableState
+    {
+        void Enter();
+    }
+}

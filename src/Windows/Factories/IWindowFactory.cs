@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Code.Gameplay.Windows.Factories
+{
+    public interface IWindowFactory
+    {
+        void SetUIRoot(Transform uiRoot);
+
+        BaseWindow CreateWindow(WindowId windowId);
+    }
+}

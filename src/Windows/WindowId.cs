@@ -1,0 +1,8 @@
+namespace Code.Gameplay.Windows
+{
+    public enum WindowId
+    {
+        Minigame,
+        WillWindow,
+    }
+}

@@ -1,0 +1,13 @@
+// Small working replacement for Entitas' ContextAttribute: not the library.
+using System;
+
+namespace Entitas.CodeGeneration.Attributes
+{
+    /// <summary>Marks a component for a context; GameAttribute derives from it.</summary>
+    public class ContextAttribute : Attribute
+    {
+        public readonly string contextName;
+
+        public ContextAttribute(string contextName) => this.contextName = contextName;
+    }
+}
