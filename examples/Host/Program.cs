@@ -37,7 +37,7 @@ namespace Host
                 string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 if (words.Length == 0)
                     continue;
-                int count = words.Length > 1 ? int.Parse(words[1]) : 1;
+                int count = words.Length > 1 && int.TryParse(words[1], out int n) ? n : 1;
                 switch (words[0])
                 {
                     case "look":
@@ -124,7 +124,9 @@ namespace Host
             Engine.AllRoots().SelectMany(o => o.GetComponentsInChildren<Transform>(true)).FirstOrDefault(t => t.gameObject.name == name)?.gameObject;
 
         private static IEnumerable<string> Shown(VisualElement root) =>
-            Displayed(root).Select(e => e is TextElement text ? $"{e.name}: {text.text}" : e is Image ? $"{e.name}: ✓" : null).Where(s => s != null);
+            Displayed(root).Select(e => e is TextElement text ? Named(e, text.text) : e is Image ? Named(e, "✓") : null).Where(s => s != null);
+
+        private static string Named(VisualElement element, string text) => string.IsNullOrEmpty(element.name) ? text : $"{element.name}: {text}";
 
         /// <summary>
         /// The elements on screen: a hidden or undisplayed element hides its subtree.

@@ -9,8 +9,5 @@ namespace Code.Shared.Infrastructure.AssetManagement
     {
         public GameObject LoadAsset(string path) =>
             Resources.Load<GameObject>(path);
-
-        public T LoadAsset<T>(string path) where T : Component =>
-            Resources.Load<T>(path);
     }
 }
