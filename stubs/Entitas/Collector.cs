@@ -15,7 +15,6 @@ namespace Entitas
     {
         int count { get; }
         IEnumerable<TEntity> collectedEntities { get; }
-        void Activate();
         void Deactivate();
         void ClearCollectedEntities();
     }
@@ -31,19 +30,13 @@ namespace Entitas
         public Collector(IGroup<TEntity> group)
         {
             _group = group;
-            Activate();
+            _group.OnEntityAdded += Collect;
+            _group.OnEntityRemoved += Collect;
         }
 
         public int count => _collected.Count;
 
         public IEnumerable<TEntity> collectedEntities => _collected;
-
-        public void Activate()
-        {
-            Deactivate();
-            _group.OnEntityAdded += Collect;
-            _group.OnEntityRemoved += Collect;
-        }
 
         /// <summary>Stops collecting and forgets what was collected.</summary>
         public void Deactivate()

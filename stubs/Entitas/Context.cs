@@ -5,25 +5,17 @@ using System.Linq;
 
 namespace Entitas
 {
-    /// <summary>The context's name and its component tables, in index order.</summary>
+    /// <summary>The context's component names, in index order.</summary>
     public class ContextInfo
     {
-        public readonly string name;
         public readonly string[] componentNames;
-        public readonly Type[] componentTypes;
 
-        public ContextInfo(string name, string[] componentNames, Type[] componentTypes)
-        {
-            this.name = name;
+        public ContextInfo(string name, string[] componentNames, Type[] componentTypes) =>
             this.componentNames = componentNames;
-            this.componentTypes = componentTypes;
-        }
     }
 
     public interface IContext<TEntity> where TEntity : Entity
     {
-        TEntity CreateEntity();
-        TEntity[] GetEntities();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
 

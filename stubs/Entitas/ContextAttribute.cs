@@ -6,8 +6,6 @@ namespace Entitas.CodeGeneration.Attributes
     /// <summary>Marks a component for a context; GameAttribute derives from it.</summary>
     public class ContextAttribute : Attribute
     {
-        public readonly string contextName;
-
-        public ContextAttribute(string contextName) => this.contextName = contextName;
+        public ContextAttribute(string contextName) { }
     }
 }

@@ -11,7 +11,6 @@ namespace Entitas
         int count { get; }
         event Action<TEntity> OnEntityAdded;
         event Action<TEntity> OnEntityRemoved;
-        TEntity[] GetEntities();
         List<TEntity> GetEntities(List<TEntity> buffer);
     }
 

@@ -1,5 +1,4 @@
 // Small working replacement for Entitas' Matcher: not the library.
-using System.Collections.Generic;
 using System.Linq;
 
 namespace Entitas
@@ -15,7 +14,6 @@ namespace Entitas
 
     public interface IAnyOfMatcher<TEntity> : INoneOfMatcher<TEntity> where TEntity : Entity
     {
-        INoneOfMatcher<TEntity> NoneOf(params int[] indices);
         INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers);
     }
 
@@ -33,7 +31,7 @@ namespace Entitas
         private readonly int[] _anyOf;
         private readonly int[] _noneOf;
 
-        /// <summary>Names used by ToString only.</summary>
+        /// <summary>Set by the generated matchers; not read here.</summary>
         public string[] componentNames { get; set; }
 
         public int[] indices { get; }
@@ -54,10 +52,7 @@ namespace Entitas
 
         public static IAnyOfMatcher<TEntity> AnyOf(params IMatcher<TEntity>[] matchers) => AnyOf(Merge(matchers));
 
-        public INoneOfMatcher<TEntity> NoneOf(params int[] indices) =>
-            new Matcher<TEntity>(_allOf, _anyOf, Merge(indices)) { componentNames = componentNames };
-
-        public INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers) => NoneOf(Merge(matchers));
+        public INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers) => new Matcher<TEntity>(_allOf, _anyOf, Merge(matchers));
 
         public bool Matches(TEntity entity) =>
             _allOf.All(entity.HasComponent)
@@ -78,19 +73,6 @@ namespace Entitas
             foreach (var index in _noneOf) hash = hash * 41 + index;
             return hash;
         }
-
-        /// <summary>For example "AllOf(Reactor).NoneOf(Broken)".</summary>
-        public override string ToString()
-        {
-            var parts = new List<string>();
-            if (_allOf.Length > 0) parts.Add($"AllOf({Names(_allOf)})");
-            if (_anyOf.Length > 0) parts.Add($"AnyOf({Names(_anyOf)})");
-            if (_noneOf.Length > 0) parts.Add($"NoneOf({Names(_noneOf)})");
-            return string.Join(".", parts);
-        }
-
-        private string Names(int[] set) =>
-            string.Join(", ", set.Select(i => componentNames != null ? componentNames[i] : i.ToString()));
 
         private static int[] Merge(params int[][] sets) => sets.SelectMany(s => s).Distinct().OrderBy(i => i).ToArray();
 

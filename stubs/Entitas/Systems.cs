@@ -28,7 +28,6 @@ namespace Entitas
 
     public interface IReactiveSystem : IExecuteSystem
     {
-        void Activate();
         void Deactivate();
         void Clear();
     }
@@ -49,8 +48,6 @@ namespace Entitas
         protected abstract bool Filter(TEntity entity);
 
         protected abstract void Execute(List<TEntity> entities);
-
-        public void Activate() => _collector.Activate();
 
         public void Deactivate() => _collector.Deactivate();
 
@@ -88,7 +85,6 @@ namespace Entitas
         public void Cleanup() => Run<ICleanupSystem>(s => s.Cleanup());
         public void TearDown() => Run<ITearDownSystem>(s => s.TearDown());
 
-        public void ActivateReactiveSystems() => RunReactive(s => s.Activate());
         public void DeactivateReactiveSystems() => RunReactive(s => s.Deactivate());
         public void ClearReactiveSystems() => RunReactive(s => s.Clear());
 

@@ -1,12 +1,12 @@
-// Stand-in for PrimeTween (LocalPositionY only; Default and Linear ease linearly): not the library.
+// Stand-in for PrimeTween (LocalPositionY only, with the InOutSine ease and Yoyo cycles): not the library.
 using System;
 using UnityEngine;
 
 namespace PrimeTween
 {
-    public enum Ease { Default, Linear, InOutSine }
+    public enum Ease { InOutSine }
 
-    public enum CycleMode { Restart, Yoyo, Incremental, Rewind }
+    public enum CycleMode { Yoyo }
 
     [Serializable]
     public struct TweenSettings
@@ -38,7 +38,7 @@ namespace PrimeTween
             var runner = new Runner
             {
                 Target = target, Start = target.localPosition.y, End = endValue,
-                Duration = duration, Ease = ease, Cycles = cycles, Mode = cycleMode,
+                Duration = duration, Cycles = cycles,
             };
             Engine.Ticked += runner.Tick;
             return new Tween(runner);
@@ -52,9 +52,7 @@ namespace PrimeTween
         {
             public Transform Target;
             public float Start, End, Duration;
-            public Ease Ease;
             public int Cycles;
-            public CycleMode Mode;
             private float _elapsed;
             private bool _stopped;
 
@@ -80,11 +78,8 @@ namespace PrimeTween
 
             private float Value(int cycle, float t)
             {
-                float shift = Mode == CycleMode.Incremental ? cycle * (End - Start) : 0f;
-                bool back = (Mode == CycleMode.Yoyo || Mode == CycleMode.Rewind) && cycle % 2 == 1;
-                if (Ease == Ease.InOutSine)
-                    t = (1f - MathF.Cos(MathF.PI * t)) / 2f;
-                return shift + (back ? End + (Start - End) * t : Start + (End - Start) * t);
+                t = (1f - MathF.Cos(MathF.PI * t)) / 2f;
+                return cycle % 2 == 1 ? End + (Start - End) * t : Start + (End - Start) * t;
             }
 
             private void Set(float y)

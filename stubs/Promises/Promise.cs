@@ -7,7 +7,6 @@ namespace RSG
     public interface IPromise
     {
         IPromise Then(Action onResolved);
-        IPromise Then(Func<IPromise> onResolved);
     }
 
     public class ExceptionEventArgs : EventArgs
@@ -48,29 +47,21 @@ namespace RSG
         public void Reject(Exception exception) =>
             Settle(State.Rejected, exception, false);
 
-        public IPromise Then(Action onResolved) =>
-            Then(() =>
-            {
-                onResolved();
-                return Resolved();
-            });
-
-        public IPromise Then(Func<IPromise> onResolved)
+        public IPromise Then(Action onResolved)
         {
             var next = new Promise();
             Subscribe(() =>
             {
-                IPromise inner;
                 try
                 {
-                    inner = onResolved();
+                    onResolved();
                 }
                 catch (Exception exception)
                 {
                     next.Reject(exception);
                     return;
                 }
-                ((Promise)inner).Subscribe(next.Resolve, next);
+                next.Resolve();
             }, next);
             return next;
         }

@@ -8,7 +8,7 @@ namespace UnityEngine.UIElements
 {
     public enum DisplayStyle { Flex, None }
 
-    public enum TrickleDown { NoTrickleDown, TrickleDown }
+    public enum TrickleDown { NoTrickleDown }
 
     public delegate void EventCallback<in TEventType>(TEventType evt);
 

@@ -23,8 +23,6 @@ namespace UnityEngine
 
         public void SetBool(int id, bool value) => Set(id, value);
         public void SetFloat(int id, float value) => Set(id, value);
-        public void SetBool(string name, bool value) => Set(StringToHash(name), value);
-        public void SetFloat(string name, float value) => Set(StringToHash(name), value);
 
         private void Set(int id, object value)
         {

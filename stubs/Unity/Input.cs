@@ -3,8 +3,7 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None, Escape, Space, Return, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        UpArrow, DownArrow, RightArrow, LeftArrow,
+        Escape, A, C, D, E, F, R, S, W, UpArrow, DownArrow, RightArrow, LeftArrow,
     }
 
     /// <summary>
@@ -15,8 +14,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) => Engine.held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => Engine.held.Contains(key) && !Engine.previous.Contains(key);
         public static bool GetKeyUp(KeyCode key) => !Engine.held.Contains(key) && Engine.previous.Contains(key);
-
-        public static float GetAxis(string axisName) => GetAxisRaw(axisName);
 
         public static float GetAxisRaw(string axisName) => axisName switch
         {

@@ -19,8 +19,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) => Engine.DestroyLater(obj);
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null);
-
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
@@ -77,10 +75,8 @@ namespace UnityEngine
 
         public static bool operator ==(Object a, Object b) => IsNull(a) ? IsNull(b) : !IsNull(b) && ReferenceEquals(a, b);
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object obj) => !IsNull(obj);
         public override bool Equals(object other) => other is Object obj ? this == obj : other == null && IsNull(this);
         public override int GetHashCode() => _id;
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object
@@ -88,8 +84,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new();
         internal bool activeSelfValue = true;
         internal Engine.SceneData sceneData;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -130,8 +124,6 @@ namespace UnityEngine
         public T GetComponent<T>() => components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault();
         public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
 
-        public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
-
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
             transform.SelfAndDescendants()
                 .Where(t => includeInactive || t.gameObject.activeInHierarchy)
@@ -146,14 +138,13 @@ namespace UnityEngine
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
     }
 
     /// <summary>
     /// Position only: the stand-in has no rotation or scale.
     /// </summary>
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         private Transform _parent;
         internal readonly List<Transform> children = new();
@@ -166,15 +157,7 @@ namespace UnityEngine
             set => localPosition = _parent == null ? value : value - _parent.position;
         }
 
-        public Transform parent
-        {
-            get => _parent;
-            set => SetParent(value);
-        }
-
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
+        public Transform parent => _parent;
 
         /// <summary>
         /// Keeps the world position, as Unity does by default.

@@ -4,37 +4,25 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class YieldInstruction
+    public sealed class Coroutine
     {
     }
 
-    public sealed class Coroutine : YieldInstruction
-    {
-        private readonly Func<bool> _done;
-        internal Coroutine(Func<bool> done) => _done = done;
-        internal bool IsDone() => _done();
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) => this.seconds = seconds;
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
+    public sealed class WaitForEndOfFrame
     {
     }
 
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         public bool isDone { get; private set; }
-        public event Action<AsyncOperation> completed;
 
-        internal void Finish()
-        {
-            isDone = true;
-            completed?.Invoke(this);
-        }
+        internal void Finish() => isDone = true;
     }
 
     /// <summary>
@@ -49,7 +37,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(message);
         public static void LogError(object message) => Console.Error.WriteLine(message);
     }
 
