@@ -1,22 +1,9 @@
-using UnityEngine;
+using Code.Gameplay.Hero.Behaviours;
 
 namespace Code.Gameplay.Bots.Behaviours {
   /// <summary>
-  /// Feeds the bot Animator's IsMoving bool and its Horizontal/Vertical facing floats.
+  /// A bot's Animator takes the same IsMoving bool and Horizontal/Vertical facing floats as the
+  /// hero's, so it is fed the same way.
   /// </summary>
-  public class BotAnimator : MonoBehaviour {
-    private static readonly int IsMoving = Animator.StringToHash("IsMoving");
-    private static readonly int Horizontal = Animator.StringToHash("Horizontal");
-    private static readonly int Vertical = Animator.StringToHash("Vertical");
-
-    [SerializeField] private Animator _animator;
-
-    public void SetMoving(bool isMoving) =>
-      _animator.SetBool(IsMoving, isMoving);
-
-    public void SetDirection(Vector2 direction) {
-      _animator.SetFloat(Horizontal, direction.x);
-      _animator.SetFloat(Vertical, direction.y);
-    }
-  }
+  public class BotAnimator : HeroAnimator { }
 }
