@@ -90,8 +90,7 @@ namespace Code.Gameplay.Pause.Prototyping
     }
 
     /// <summary>
-    /// Only the quest, tutorial and button handlers are removed here; the random event handlers
-    /// stay subscribed.
+    /// Removes every handler that Awake added.
     /// </summary>
     private void OnDestroy()
     {
@@ -99,15 +98,18 @@ namespace Code.Gameplay.Pause.Prototyping
       _questService.OnQuestCompleted -= QuestCompleted;
       _tutorialService.StepStarted -= ShowTutorialStep;
       _tutorialService.StepCompleted -= HideTutorialStep;
+      _randomEventService.ActivatedChanged -= EventActiveChanged;
+      _randomEventService.TimerChanged -= TimerChanged;
     }
 
     /// <summary>
-    /// Shows the task text for 3 seconds; a second completion starts another coroutine, and the
-    /// first one to end hides it.
+    /// Shows the task text for 3 seconds; a second completion stops the running coroutine and
+    /// starts the 3 seconds again.
     /// </summary>
     private void QuestCompleted()
     {
       _taskText.visible = true;
+      StopAllCoroutines();
       StartCoroutine(HideQuestText());
     }
 

@@ -21,7 +21,7 @@ namespace Code.Gameplay.Windows.Services
             _windowFactory = windowFactory;
 
         /// <summary>
-        /// The same WindowId can be opened more than once. Close then removes the first match only.
+        /// The same WindowId can be opened more than once. Close then removes the most recently opened match.
         /// </summary>
         public void Open(WindowId windowId) => 
             _openedWindows.Add(_windowFactory.CreateWindow(windowId));
@@ -35,8 +35,8 @@ namespace Code.Gameplay.Windows.Services
                 .With(x => x.isRequest = true)
                 .With(x => x.isCloseWindowRequest = true);
             
-            // If no window has this id, Find returns null and window.gameObject throws.
-            BaseWindow window = _openedWindows.Find(w => w.WindowId == windowId);
+            // If no window has this id, FindLast returns null and window.gameObject throws.
+            BaseWindow window = _openedWindows.FindLast(w => w.WindowId == windowId);
             _openedWindows.Remove(window);
             Object.Destroy(window.gameObject);
         }
