@@ -33,8 +33,9 @@ using UnityEngine.AI;
 
 /// <summary>
 /// Entity type for this game's context. Each component sits at a fixed integer index, and every
-/// accessor below hard-codes that index. The get, has, add, replace and remove members of one
-/// component must all use the same number, or they will read or write another component's slot.
+/// accessor below takes that index from GameComponentsLookup. The get, has, add, replace and remove
+/// members of one component must all use the same constant, or they will read or write another
+/// component's slot.
 /// </summary>
 public sealed class GameEntity : Entity, INamedEntity {
     /// <summary>
@@ -190,9 +191,9 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Typed view of the component at index 10. Read it only after checking hasAxisInput, because
     /// the library does not return a usable value for a missing index.
     /// </summary>
-    public Code.Gameplay.Input.AxisInput axisInput => (Code.Gameplay.Input.AxisInput)GetComponent(10);
+    public Code.Gameplay.Input.AxisInput axisInput => (Code.Gameplay.Input.AxisInput)GetComponent(GameComponentsLookup.AxisInput);
     public Vector2 AxisInput => axisInput.Value;
-    public bool hasAxisInput => HasComponent(10);
+    public bool hasAxisInput => HasComponent(GameComponentsLookup.AxisInput);
 
     /// <summary>
     /// Add fails if the entity already has AxisInput. Use ReplaceAxisInput when the component may
@@ -200,7 +201,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity AddAxisInput(Vector2 newValue)
     {
-        const int index = 10;
+        const int index = GameComponentsLookup.AxisInput;
         // CreateComponent takes a pooled instance when one exists, so every field must be set
         // before the component is attached.
         var component = (Code.Gameplay.Input.AxisInput)CreateComponent(index, typeof(Code.Gameplay.Input.AxisInput));
@@ -216,7 +217,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity ReplaceAxisInput(Vector2 newValue)
     {
-        const int index = 10;
+        const int index = GameComponentsLookup.AxisInput;
         var component = (Code.Gameplay.Input.AxisInput)CreateComponent(index, typeof(Code.Gameplay.Input.AxisInput));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -225,16 +226,16 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveAxisInput()
     {
-        RemoveComponent(10);
+        RemoveComponent(GameComponentsLookup.AxisInput);
         return this;
     }
 
     /// <summary>
     /// Index 1 holds the bot animator reference. Read it only after checking hasBotAnimator.
     /// </summary>
-    public Code.Gameplay.Bots.BotAnimatorComponent botAnimator => (Code.Gameplay.Bots.BotAnimatorComponent)GetComponent(1);
+    public Code.Gameplay.Bots.BotAnimatorComponent botAnimator => (Code.Gameplay.Bots.BotAnimatorComponent)GetComponent(GameComponentsLookup.BotAnimator);
     public Code.Gameplay.Bots.Behaviours.BotAnimator BotAnimator => botAnimator.Value;
-    public bool hasBotAnimator => HasComponent(1);
+    public bool hasBotAnimator => HasComponent(GameComponentsLookup.BotAnimator);
 
     /// <summary>
     /// Add fails if the entity already has a bot animator. Replace is the variant that tolerates an
@@ -242,7 +243,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity AddBotAnimator(Code.Gameplay.Bots.Behaviours.BotAnimator newValue)
     {
-        const int index = 1;
+        const int index = GameComponentsLookup.BotAnimator;
         var component = (Code.Gameplay.Bots.BotAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Bots.BotAnimatorComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -251,7 +252,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceBotAnimator(Code.Gameplay.Bots.Behaviours.BotAnimator newValue)
     {
-        const int index = 1;
+        const int index = GameComponentsLookup.BotAnimator;
         var component = (Code.Gameplay.Bots.BotAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Bots.BotAnimatorComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -260,7 +261,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveBotAnimator()
     {
-        RemoveComponent(1);
+        RemoveComponent(GameComponentsLookup.BotAnimator);
         return this;
     }
 
@@ -271,110 +272,110 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public bool isBotAssigned
     {
-        get => HasComponent(18);
+        get => HasComponent(GameComponentsLookup.BotAssigned);
         set
         {
             if (value != isBotAssigned)
-                SetFlag(18, value, botAssignedComponent);
+                SetFlag(GameComponentsLookup.BotAssigned, value, botAssignedComponent);
         }
     }
 
     public bool isBotCommand
     {
-        get => HasComponent(11);
+        get => HasComponent(GameComponentsLookup.BotCommand);
         set
         {
             if (value != isBotCommand)
-                SetFlag(11, value, botCommandComponent);
+                SetFlag(GameComponentsLookup.BotCommand, value, botCommandComponent);
         }
     }
 
     public bool isBot
     {
-        get => HasComponent(0);
+        get => HasComponent(GameComponentsLookup.Bot);
         set
         {
             if (value != isBot)
-                SetFlag(0, value, botComponent);
+                SetFlag(GameComponentsLookup.Bot, value, botComponent);
         }
     }
 
     public bool isBotRequested
     {
-        get => HasComponent(19);
+        get => HasComponent(GameComponentsLookup.BotRequested);
         set
         {
             if (value != isBotRequested)
-                SetFlag(19, value, botRequestedComponent);
+                SetFlag(GameComponentsLookup.BotRequested, value, botRequestedComponent);
         }
     }
 
     public bool isBroken
     {
-        get => HasComponent(43);
+        get => HasComponent(GameComponentsLookup.Broken);
         set
         {
             if (value != isBroken)
-                SetFlag(43, value, brokenComponent);
+                SetFlag(GameComponentsLookup.Broken, value, brokenComponent);
         }
     }
 
     public bool isBrokenReactorEvent
     {
-        get => HasComponent(39);
+        get => HasComponent(GameComponentsLookup.BrokenReactorEvent);
         set
         {
             if (value != isBrokenReactorEvent)
-                SetFlag(39, value, brokenReactorEventComponent);
+                SetFlag(GameComponentsLookup.BrokenReactorEvent, value, brokenReactorEventComponent);
         }
     }
 
     public bool isClearMarkers
     {
-        get => HasComponent(12);
+        get => HasComponent(GameComponentsLookup.ClearMarkers);
         set
         {
             if (value != isClearMarkers)
-                SetFlag(12, value, clearMarkersComponent);
+                SetFlag(GameComponentsLookup.ClearMarkers, value, clearMarkersComponent);
         }
     }
 
     public bool isCloseWindowRequest
     {
-        get => HasComponent(63);
+        get => HasComponent(GameComponentsLookup.CloseWindowRequest);
         set
         {
             if (value != isCloseWindowRequest)
-                SetFlag(63, value, closeWindowRequestComponent);
+                SetFlag(GameComponentsLookup.CloseWindowRequest, value, closeWindowRequestComponent);
         }
     }
 
     public bool isDestructed
     {
-        get => HasComponent(65);
+        get => HasComponent(GameComponentsLookup.Destructed);
         set
         {
             if (value != isDestructed)
-                SetFlag(65, value, destructedComponent);
+                SetFlag(GameComponentsLookup.Destructed, value, destructedComponent);
         }
     }
 
     public bool isDirectional
     {
-        get => HasComponent(32);
+        get => HasComponent(GameComponentsLookup.Directional);
         set
         {
             if (value != isDirectional)
-                SetFlag(32, value, directionalComponent);
+                SetFlag(GameComponentsLookup.Directional, value, directionalComponent);
         }
     }
 
     /// <summary>
     /// Index 31 holds the direction vector. Read it only after checking hasDirection.
     /// </summary>
-    public Code.Gameplay.Movement.Direction direction => (Code.Gameplay.Movement.Direction)GetComponent(31);
+    public Code.Gameplay.Movement.Direction direction => (Code.Gameplay.Movement.Direction)GetComponent(GameComponentsLookup.Direction);
     public Vector2 Direction => direction.Value;
-    public bool hasDirection => HasComponent(31);
+    public bool hasDirection => HasComponent(GameComponentsLookup.Direction);
 
     /// <summary>
     /// Add fails if Direction is already present. Per-frame updates should go through
@@ -382,7 +383,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity AddDirection(Vector2 newValue)
     {
-        const int index = 31;
+        const int index = GameComponentsLookup.Direction;
         var component = (Code.Gameplay.Movement.Direction)CreateComponent(index, typeof(Code.Gameplay.Movement.Direction));
         component.Value = newValue;
         AddComponent(index, component);
@@ -395,7 +396,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity ReplaceDirection(Vector2 newValue)
     {
-        const int index = 31;
+        const int index = GameComponentsLookup.Direction;
         var component = (Code.Gameplay.Movement.Direction)CreateComponent(index, typeof(Code.Gameplay.Movement.Direction));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -404,20 +405,20 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveDirection()
     {
-        RemoveComponent(31);
+        RemoveComponent(GameComponentsLookup.Direction);
         return this;
     }
 
     /// <summary>
     /// Index 9 holds the hero animator reference. Read it only after checking hasHeroAnimator.
     /// </summary>
-    public Code.Gameplay.Hero.HeroAnimatorComponent heroAnimator => (Code.Gameplay.Hero.HeroAnimatorComponent)GetComponent(9);
+    public Code.Gameplay.Hero.HeroAnimatorComponent heroAnimator => (Code.Gameplay.Hero.HeroAnimatorComponent)GetComponent(GameComponentsLookup.HeroAnimator);
     public Code.Gameplay.Hero.Behaviours.HeroAnimator HeroAnimator => heroAnimator.Value;
-    public bool hasHeroAnimator => HasComponent(9);
+    public bool hasHeroAnimator => HasComponent(GameComponentsLookup.HeroAnimator);
 
     public GameEntity AddHeroAnimator(Code.Gameplay.Hero.Behaviours.HeroAnimator newValue)
     {
-        const int index = 9;
+        const int index = GameComponentsLookup.HeroAnimator;
         var component = (Code.Gameplay.Hero.HeroAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Hero.HeroAnimatorComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -426,7 +427,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceHeroAnimator(Code.Gameplay.Hero.Behaviours.HeroAnimator newValue)
     {
-        const int index = 9;
+        const int index = GameComponentsLookup.HeroAnimator;
         var component = (Code.Gameplay.Hero.HeroAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Hero.HeroAnimatorComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -435,17 +436,17 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveHeroAnimator()
     {
-        RemoveComponent(9);
+        RemoveComponent(GameComponentsLookup.HeroAnimator);
         return this;
     }
 
     public bool isHero
     {
-        get => HasComponent(8);
+        get => HasComponent(GameComponentsLookup.Hero);
         set
         {
             if (value != isHero)
-                SetFlag(8, value, heroComponent);
+                SetFlag(GameComponentsLookup.Hero, value, heroComponent);
         }
     }
 
@@ -453,16 +454,16 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 66 holds the numeric Id. EntityName uses it for the "Id:" suffix only when hasId is
     /// true.
     /// </summary>
-    public Code.Shared.Common.Id id => (Code.Shared.Common.Id)GetComponent(66);
+    public Code.Shared.Common.Id id => (Code.Shared.Common.Id)GetComponent(GameComponentsLookup.Id);
     public int Id => id.Value;
-    public bool hasId => HasComponent(66);
+    public bool hasId => HasComponent(GameComponentsLookup.Id);
 
     /// <summary>
     /// Add fails if an Id is already set. Use ReplaceId to change an existing one.
     /// </summary>
     public GameEntity AddId(int newValue)
     {
-        const int index = 66;
+        const int index = GameComponentsLookup.Id;
         var component = (Code.Shared.Common.Id)CreateComponent(index, typeof(Code.Shared.Common.Id));
         component.Value = newValue;
         AddComponent(index, component);
@@ -471,7 +472,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceId(int newValue)
     {
-        const int index = 66;
+        const int index = GameComponentsLookup.Id;
         var component = (Code.Shared.Common.Id)CreateComponent(index, typeof(Code.Shared.Common.Id));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -480,67 +481,67 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveId()
     {
-        RemoveComponent(66);
+        RemoveComponent(GameComponentsLookup.Id);
         return this;
     }
 
     public bool isIdle
     {
-        get => HasComponent(2);
+        get => HasComponent(GameComponentsLookup.Idle);
         set
         {
             if (value != isIdle)
-                SetFlag(2, value, idleComponent);
+                SetFlag(GameComponentsLookup.Idle, value, idleComponent);
         }
     }
 
     public bool isInput
     {
-        get => HasComponent(13);
+        get => HasComponent(GameComponentsLookup.Input);
         set
         {
             if (value != isInput)
-                SetFlag(13, value, inputComponent);
+                SetFlag(GameComponentsLookup.Input, value, inputComponent);
         }
     }
 
     public bool isInteractable
     {
-        get => HasComponent(20);
+        get => HasComponent(GameComponentsLookup.Interactable);
         set
         {
             if (value != isInteractable)
-                SetFlag(20, value, interactableComponent);
+                SetFlag(GameComponentsLookup.Interactable, value, interactableComponent);
         }
     }
 
     public bool isInteracted
     {
-        get => HasComponent(21);
+        get => HasComponent(GameComponentsLookup.Interacted);
         set
         {
             if (value != isInteracted)
-                SetFlag(21, value, interactedComponent);
+                SetFlag(GameComponentsLookup.Interacted, value, interactedComponent);
         }
     }
 
     public bool isInteracting
     {
-        get => HasComponent(3);
+        get => HasComponent(GameComponentsLookup.Interacting);
         set
         {
             if (value != isInteracting)
-                SetFlag(3, value, interactingComponent);
+                SetFlag(GameComponentsLookup.Interacting, value, interactingComponent);
         }
     }
 
     public bool isInteraction
     {
-        get => HasComponent(14);
+        get => HasComponent(GameComponentsLookup.Interaction);
         set
         {
             if (value != isInteraction)
-                SetFlag(14, value, interactionComponent);
+                SetFlag(GameComponentsLookup.Interaction, value, interactionComponent);
         }
     }
 
@@ -548,13 +549,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 23 holds the interaction pointer animator. Read it only after checking
     /// hasInteractionPointerAnimator.
     /// </summary>
-    public Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent interactionPointerAnimator => (Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent)GetComponent(23);
+    public Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent interactionPointerAnimator => (Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent)GetComponent(GameComponentsLookup.InteractionPointerAnimator);
     public Code.Gameplay.InteractionPointer.Behaviours.InteractionPointerAnimator InteractionPointerAnimator => interactionPointerAnimator.Value;
-    public bool hasInteractionPointerAnimator => HasComponent(23);
+    public bool hasInteractionPointerAnimator => HasComponent(GameComponentsLookup.InteractionPointerAnimator);
 
     public GameEntity AddInteractionPointerAnimator(Code.Gameplay.InteractionPointer.Behaviours.InteractionPointerAnimator newValue)
     {
-        const int index = 23;
+        const int index = GameComponentsLookup.InteractionPointerAnimator;
         var component = (Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -563,7 +564,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceInteractionPointerAnimator(Code.Gameplay.InteractionPointer.Behaviours.InteractionPointerAnimator newValue)
     {
-        const int index = 23;
+        const int index = GameComponentsLookup.InteractionPointerAnimator;
         var component = (Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.InteractionPointer.InteractionPointerAnimatorComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -572,17 +573,17 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveInteractionPointerAnimator()
     {
-        RemoveComponent(23);
+        RemoveComponent(GameComponentsLookup.InteractionPointerAnimator);
         return this;
     }
 
     public bool isInteractionPressed
     {
-        get => HasComponent(15);
+        get => HasComponent(GameComponentsLookup.InteractionPressed);
         set
         {
             if (value != isInteractionPressed)
-                SetFlag(15, value, interactionPressedComponent);
+                SetFlag(GameComponentsLookup.InteractionPressed, value, interactionPressedComponent);
         }
     }
 
@@ -592,11 +593,11 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public bool isInteractionPressedThisFrame
     {
-        get => HasComponent(16);
+        get => HasComponent(GameComponentsLookup.InteractionPressedThisFrame);
         set
         {
             if (value != isInteractionPressedThisFrame)
-                SetFlag(16, value, interactionPressedThisFrameComponent);
+                SetFlag(GameComponentsLookup.InteractionPressedThisFrame, value, interactionPressedThisFrameComponent);
         }
     }
 
@@ -604,13 +605,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 22 holds the interaction position as a 2D vector. Read it only after checking
     /// hasInteractPosition.
     /// </summary>
-    public Code.Gameplay.Interaction.InteractPosition interactPosition => (Code.Gameplay.Interaction.InteractPosition)GetComponent(22);
+    public Code.Gameplay.Interaction.InteractPosition interactPosition => (Code.Gameplay.Interaction.InteractPosition)GetComponent(GameComponentsLookup.InteractPosition);
     public Vector2 InteractPosition => interactPosition.Value;
-    public bool hasInteractPosition => HasComponent(22);
+    public bool hasInteractPosition => HasComponent(GameComponentsLookup.InteractPosition);
 
     public GameEntity AddInteractPosition(Vector2 newValue)
     {
-        const int index = 22;
+        const int index = GameComponentsLookup.InteractPosition;
         var component = (Code.Gameplay.Interaction.InteractPosition)CreateComponent(index, typeof(Code.Gameplay.Interaction.InteractPosition));
         component.Value = newValue;
         AddComponent(index, component);
@@ -619,7 +620,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceInteractPosition(Vector2 newValue)
     {
-        const int index = 22;
+        const int index = GameComponentsLookup.InteractPosition;
         var component = (Code.Gameplay.Interaction.InteractPosition)CreateComponent(index, typeof(Code.Gameplay.Interaction.InteractPosition));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -628,7 +629,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveInteractPosition()
     {
-        RemoveComponent(22);
+        RemoveComponent(GameComponentsLookup.InteractPosition);
         return this;
     }
 
@@ -636,9 +637,9 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 60 holds a float progress value. Nothing here clamps it to any range, so the writers
     /// must keep it within whatever range its readers expect.
     /// </summary>
-    public Code.Gameplay.WardroomTerminal.MessageTransferProgress messageTransferProgress => (Code.Gameplay.WardroomTerminal.MessageTransferProgress)GetComponent(60);
+    public Code.Gameplay.WardroomTerminal.MessageTransferProgress messageTransferProgress => (Code.Gameplay.WardroomTerminal.MessageTransferProgress)GetComponent(GameComponentsLookup.MessageTransferProgress);
     public float MessageTransferProgress => messageTransferProgress.Value;
-    public bool hasMessageTransferProgress => HasComponent(60);
+    public bool hasMessageTransferProgress => HasComponent(GameComponentsLookup.MessageTransferProgress);
 
     /// <summary>
     /// Add fails if progress is already present. Updates during a transfer should use
@@ -646,7 +647,7 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public GameEntity AddMessageTransferProgress(float newValue)
     {
-        const int index = 60;
+        const int index = GameComponentsLookup.MessageTransferProgress;
         var component = (Code.Gameplay.WardroomTerminal.MessageTransferProgress)CreateComponent(index, typeof(Code.Gameplay.WardroomTerminal.MessageTransferProgress));
         component.Value = newValue;
         AddComponent(index, component);
@@ -655,7 +656,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceMessageTransferProgress(float newValue)
     {
-        const int index = 60;
+        const int index = GameComponentsLookup.MessageTransferProgress;
         var component = (Code.Gameplay.WardroomTerminal.MessageTransferProgress)CreateComponent(index, typeof(Code.Gameplay.WardroomTerminal.MessageTransferProgress));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -664,67 +665,67 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveMessageTransferProgress()
     {
-        RemoveComponent(60);
+        RemoveComponent(GameComponentsLookup.MessageTransferProgress);
         return this;
     }
 
     public bool isMinigameCloseRequest
     {
-        get => HasComponent(26);
+        get => HasComponent(GameComponentsLookup.MinigameCloseRequest);
         set
         {
             if (value != isMinigameCloseRequest)
-                SetFlag(26, value, minigameCloseRequestComponent);
+                SetFlag(GameComponentsLookup.MinigameCloseRequest, value, minigameCloseRequestComponent);
         }
     }
 
     public bool isMinigame
     {
-        get => HasComponent(25);
+        get => HasComponent(GameComponentsLookup.Minigame);
         set
         {
             if (value != isMinigame)
-                SetFlag(25, value, minigameComponent);
+                SetFlag(GameComponentsLookup.Minigame, value, minigameComponent);
         }
     }
 
     public bool isMinigameEnabled
     {
-        get => HasComponent(27);
+        get => HasComponent(GameComponentsLookup.MinigameEnabled);
         set
         {
             if (value != isMinigameEnabled)
-                SetFlag(27, value, minigameEnabledComponent);
+                SetFlag(GameComponentsLookup.MinigameEnabled, value, minigameEnabledComponent);
         }
     }
 
     public bool isMinigameInput
     {
-        get => HasComponent(17);
+        get => HasComponent(GameComponentsLookup.MinigameInput);
         set
         {
             if (value != isMinigameInput)
-                SetFlag(17, value, minigameInputComponent);
+                SetFlag(GameComponentsLookup.MinigameInput, value, minigameInputComponent);
         }
     }
 
     public bool isMinigameWin
     {
-        get => HasComponent(28);
+        get => HasComponent(GameComponentsLookup.MinigameWin);
         set
         {
             if (value != isMinigameWin)
-                SetFlag(28, value, minigameWinComponent);
+                SetFlag(GameComponentsLookup.MinigameWin, value, minigameWinComponent);
         }
     }
 
     public bool isMinigameWinRequest
     {
-        get => HasComponent(29);
+        get => HasComponent(GameComponentsLookup.MinigameWinRequest);
         set
         {
             if (value != isMinigameWinRequest)
-                SetFlag(29, value, minigameWinRequestComponent);
+                SetFlag(GameComponentsLookup.MinigameWinRequest, value, minigameWinRequestComponent);
         }
     }
 
@@ -732,13 +733,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 4 holds a float delay. Nothing here validates it, so zero or negative values pass
     /// through unchanged.
     /// </summary>
-    public Code.Gameplay.Bots.MovementDelay movementDelay => (Code.Gameplay.Bots.MovementDelay)GetComponent(4);
+    public Code.Gameplay.Bots.MovementDelay movementDelay => (Code.Gameplay.Bots.MovementDelay)GetComponent(GameComponentsLookup.MovementDelay);
     public float MovementDelay => movementDelay.Value;
-    public bool hasMovementDelay => HasComponent(4);
+    public bool hasMovementDelay => HasComponent(GameComponentsLookup.MovementDelay);
 
     public GameEntity AddMovementDelay(float newValue)
     {
-        const int index = 4;
+        const int index = GameComponentsLookup.MovementDelay;
         var component = (Code.Gameplay.Bots.MovementDelay)CreateComponent(index, typeof(Code.Gameplay.Bots.MovementDelay));
         component.Value = newValue;
         AddComponent(index, component);
@@ -747,7 +748,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceMovementDelay(float newValue)
     {
-        const int index = 4;
+        const int index = GameComponentsLookup.MovementDelay;
         var component = (Code.Gameplay.Bots.MovementDelay)CreateComponent(index, typeof(Code.Gameplay.Bots.MovementDelay));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -756,27 +757,27 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveMovementDelay()
     {
-        RemoveComponent(4);
+        RemoveComponent(GameComponentsLookup.MovementDelay);
         return this;
     }
 
     public bool isMoving
     {
-        get => HasComponent(33);
+        get => HasComponent(GameComponentsLookup.Moving);
         set
         {
             if (value != isMoving)
-                SetFlag(33, value, movingComponent);
+                SetFlag(GameComponentsLookup.Moving, value, movingComponent);
         }
     }
 
     public bool isNavigationTerminal
     {
-        get => HasComponent(38);
+        get => HasComponent(GameComponentsLookup.NavigationTerminal);
         set
         {
             if (value != isNavigationTerminal)
-                SetFlag(38, value, navigationTerminalComponent);
+                SetFlag(GameComponentsLookup.NavigationTerminal, value, navigationTerminalComponent);
         }
     }
 
@@ -784,16 +785,16 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 37 holds a Unity NavMeshAgent reference. The component only stores the reference;
     /// destroying the agent's GameObject does not remove it.
     /// </summary>
-    public Code.Gameplay.Navigation.NavMeshAgentComponent navMeshAgent => (Code.Gameplay.Navigation.NavMeshAgentComponent)GetComponent(37);
+    public Code.Gameplay.Navigation.NavMeshAgentComponent navMeshAgent => (Code.Gameplay.Navigation.NavMeshAgentComponent)GetComponent(GameComponentsLookup.NavMeshAgent);
     public UnityEngine.AI.NavMeshAgent NavMeshAgent => navMeshAgent.Value;
-    public bool hasNavMeshAgent => HasComponent(37);
+    public bool hasNavMeshAgent => HasComponent(GameComponentsLookup.NavMeshAgent);
 
     /// <summary>
     /// Add fails if an agent is already attached. Use Replace to swap agents.
     /// </summary>
     public GameEntity AddNavMeshAgent(UnityEngine.AI.NavMeshAgent newValue)
     {
-        const int index = 37;
+        const int index = GameComponentsLookup.NavMeshAgent;
         var component = (Code.Gameplay.Navigation.NavMeshAgentComponent)CreateComponent(index, typeof(Code.Gameplay.Navigation.NavMeshAgentComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -802,7 +803,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceNavMeshAgent(UnityEngine.AI.NavMeshAgent newValue)
     {
-        const int index = 37;
+        const int index = GameComponentsLookup.NavMeshAgent;
         var component = (Code.Gameplay.Navigation.NavMeshAgentComponent)CreateComponent(index, typeof(Code.Gameplay.Navigation.NavMeshAgentComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -811,27 +812,27 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveNavMeshAgent()
     {
-        RemoveComponent(37);
+        RemoveComponent(GameComponentsLookup.NavMeshAgent);
         return this;
     }
 
     public bool isOnline
     {
-        get => HasComponent(61);
+        get => HasComponent(GameComponentsLookup.Online);
         set
         {
             if (value != isOnline)
-                SetFlag(61, value, onlineComponent);
+                SetFlag(GameComponentsLookup.Online, value, onlineComponent);
         }
     }
 
     public bool isProcessed
     {
-        get => HasComponent(46);
+        get => HasComponent(GameComponentsLookup.Processed);
         set
         {
             if (value != isProcessed)
-                SetFlag(46, value, processedComponent);
+                SetFlag(GameComponentsLookup.Processed, value, processedComponent);
         }
     }
 
@@ -839,13 +840,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 30 holds a Quest value. The component type is named QuestId, but the stored type is
     /// Quest.
     /// </summary>
-    public Code.Gameplay.Minigame.QuestId questId => (Code.Gameplay.Minigame.QuestId)GetComponent(30);
+    public Code.Gameplay.Minigame.QuestId questId => (Code.Gameplay.Minigame.QuestId)GetComponent(GameComponentsLookup.QuestId);
     public Code.Gameplay.Quests.Services.Quest QuestId => questId.Value;
-    public bool hasQuestId => HasComponent(30);
+    public bool hasQuestId => HasComponent(GameComponentsLookup.QuestId);
 
     public GameEntity AddQuestId(Code.Gameplay.Quests.Services.Quest newValue)
     {
-        const int index = 30;
+        const int index = GameComponentsLookup.QuestId;
         var component = (Code.Gameplay.Minigame.QuestId)CreateComponent(index, typeof(Code.Gameplay.Minigame.QuestId));
         component.Value = newValue;
         AddComponent(index, component);
@@ -854,7 +855,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceQuestId(Code.Gameplay.Quests.Services.Quest newValue)
     {
-        const int index = 30;
+        const int index = GameComponentsLookup.QuestId;
         var component = (Code.Gameplay.Minigame.QuestId)CreateComponent(index, typeof(Code.Gameplay.Minigame.QuestId));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -863,17 +864,17 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveQuestId()
     {
-        RemoveComponent(30);
+        RemoveComponent(GameComponentsLookup.QuestId);
         return this;
     }
 
     public bool isRandomEvent
     {
-        get => HasComponent(40);
+        get => HasComponent(GameComponentsLookup.RandomEvent);
         set
         {
             if (value != isRandomEvent)
-                SetFlag(40, value, randomEventComponent);
+                SetFlag(GameComponentsLookup.RandomEvent, value, randomEventComponent);
         }
     }
 
@@ -881,13 +882,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 41 holds a float delay, and index 42 below holds a separate float timer. The two are
     /// independent components and are changed separately.
     /// </summary>
-    public Code.Gameplay.RandomEvents.RandomEventDelay randomEventDelay => (Code.Gameplay.RandomEvents.RandomEventDelay)GetComponent(41);
+    public Code.Gameplay.RandomEvents.RandomEventDelay randomEventDelay => (Code.Gameplay.RandomEvents.RandomEventDelay)GetComponent(GameComponentsLookup.RandomEventDelay);
     public float RandomEventDelay => randomEventDelay.Value;
-    public bool hasRandomEventDelay => HasComponent(41);
+    public bool hasRandomEventDelay => HasComponent(GameComponentsLookup.RandomEventDelay);
 
     public GameEntity AddRandomEventDelay(float newValue)
     {
-        const int index = 41;
+        const int index = GameComponentsLookup.RandomEventDelay;
         var component = (Code.Gameplay.RandomEvents.RandomEventDelay)CreateComponent(index, typeof(Code.Gameplay.RandomEvents.RandomEventDelay));
         component.Value = newValue;
         AddComponent(index, component);
@@ -896,7 +897,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceRandomEventDelay(float newValue)
     {
-        const int index = 41;
+        const int index = GameComponentsLookup.RandomEventDelay;
         var component = (Code.Gameplay.RandomEvents.RandomEventDelay)CreateComponent(index, typeof(Code.Gameplay.RandomEvents.RandomEventDelay));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -905,7 +906,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveRandomEventDelay()
     {
-        RemoveComponent(41);
+        RemoveComponent(GameComponentsLookup.RandomEventDelay);
         return this;
     }
 
@@ -913,13 +914,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 42 holds a float timer. Changing it each frame through Replace triggers a replace
     /// notification on every call.
     /// </summary>
-    public Code.Gameplay.RandomEvents.RandomEventTimer randomEventTimer => (Code.Gameplay.RandomEvents.RandomEventTimer)GetComponent(42);
+    public Code.Gameplay.RandomEvents.RandomEventTimer randomEventTimer => (Code.Gameplay.RandomEvents.RandomEventTimer)GetComponent(GameComponentsLookup.RandomEventTimer);
     public float RandomEventTimer => randomEventTimer.Value;
-    public bool hasRandomEventTimer => HasComponent(42);
+    public bool hasRandomEventTimer => HasComponent(GameComponentsLookup.RandomEventTimer);
 
     public GameEntity AddRandomEventTimer(float newValue)
     {
-        const int index = 42;
+        const int index = GameComponentsLookup.RandomEventTimer;
         var component = (Code.Gameplay.RandomEvents.RandomEventTimer)CreateComponent(index, typeof(Code.Gameplay.RandomEvents.RandomEventTimer));
         component.Value = newValue;
         AddComponent(index, component);
@@ -928,7 +929,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceRandomEventTimer(float newValue)
     {
-        const int index = 42;
+        const int index = GameComponentsLookup.RandomEventTimer;
         var component = (Code.Gameplay.RandomEvents.RandomEventTimer)CreateComponent(index, typeof(Code.Gameplay.RandomEvents.RandomEventTimer));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -937,7 +938,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveRandomEventTimer()
     {
-        RemoveComponent(42);
+        RemoveComponent(GameComponentsLookup.RandomEventTimer);
         return this;
     }
 
@@ -945,13 +946,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 45 holds the reactor animator reference. Read it only after checking
     /// hasReactorAnimator.
     /// </summary>
-    public Code.Gameplay.Reactor.ReactorAnimatorComponent reactorAnimator => (Code.Gameplay.Reactor.ReactorAnimatorComponent)GetComponent(45);
+    public Code.Gameplay.Reactor.ReactorAnimatorComponent reactorAnimator => (Code.Gameplay.Reactor.ReactorAnimatorComponent)GetComponent(GameComponentsLookup.ReactorAnimator);
     public Code.Gameplay.Reactor.Behaviours.ReactorAnimator ReactorAnimator => reactorAnimator.Value;
-    public bool hasReactorAnimator => HasComponent(45);
+    public bool hasReactorAnimator => HasComponent(GameComponentsLookup.ReactorAnimator);
 
     public GameEntity AddReactorAnimator(Code.Gameplay.Reactor.Behaviours.ReactorAnimator newValue)
     {
-        const int index = 45;
+        const int index = GameComponentsLookup.ReactorAnimator;
         var component = (Code.Gameplay.Reactor.ReactorAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Reactor.ReactorAnimatorComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -960,7 +961,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceReactorAnimator(Code.Gameplay.Reactor.Behaviours.ReactorAnimator newValue)
     {
-        const int index = 45;
+        const int index = GameComponentsLookup.ReactorAnimator;
         var component = (Code.Gameplay.Reactor.ReactorAnimatorComponent)CreateComponent(index, typeof(Code.Gameplay.Reactor.ReactorAnimatorComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -969,47 +970,47 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveReactorAnimator()
     {
-        RemoveComponent(45);
+        RemoveComponent(GameComponentsLookup.ReactorAnimator);
         return this;
     }
 
     public bool isReactor
     {
-        get => HasComponent(44);
+        get => HasComponent(GameComponentsLookup.Reactor);
         set
         {
             if (value != isReactor)
-                SetFlag(44, value, reactorComponent);
+                SetFlag(GameComponentsLookup.Reactor, value, reactorComponent);
         }
     }
 
     public bool isRequest
     {
-        get => HasComponent(47);
+        get => HasComponent(GameComponentsLookup.Request);
         set
         {
             if (value != isRequest)
-                SetFlag(47, value, requestComponent);
+                SetFlag(GameComponentsLookup.Request, value, requestComponent);
         }
     }
 
     public bool isRestartRequest
     {
-        get => HasComponent(48);
+        get => HasComponent(GameComponentsLookup.RestartRequest);
         set
         {
             if (value != isRestartRequest)
-                SetFlag(48, value, restartRequestComponent);
+                SetFlag(GameComponentsLookup.RestartRequest, value, restartRequestComponent);
         }
     }
 
     public bool isSelected
     {
-        get => HasComponent(24);
+        get => HasComponent(GameComponentsLookup.Selected);
         set
         {
             if (value != isSelected)
-                SetFlag(24, value, selectedComponent);
+                SetFlag(GameComponentsLookup.Selected, value, selectedComponent);
         }
     }
 
@@ -1017,13 +1018,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 67 holds a float timer value. Nothing here changes it over time or removes the entity
     /// when it runs out.
     /// </summary>
-    public Code.Shared.Common.SelfDestructTimer selfDestructTimer => (Code.Shared.Common.SelfDestructTimer)GetComponent(67);
+    public Code.Shared.Common.SelfDestructTimer selfDestructTimer => (Code.Shared.Common.SelfDestructTimer)GetComponent(GameComponentsLookup.SelfDestructTimer);
     public float SelfDestructTimer => selfDestructTimer.Value;
-    public bool hasSelfDestructTimer => HasComponent(67);
+    public bool hasSelfDestructTimer => HasComponent(GameComponentsLookup.SelfDestructTimer);
 
     public GameEntity AddSelfDestructTimer(float newValue)
     {
-        const int index = 67;
+        const int index = GameComponentsLookup.SelfDestructTimer;
         var component = (Code.Shared.Common.SelfDestructTimer)CreateComponent(index, typeof(Code.Shared.Common.SelfDestructTimer));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1032,7 +1033,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceSelfDestructTimer(float newValue)
     {
-        const int index = 67;
+        const int index = GameComponentsLookup.SelfDestructTimer;
         var component = (Code.Shared.Common.SelfDestructTimer)CreateComponent(index, typeof(Code.Shared.Common.SelfDestructTimer));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1041,7 +1042,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveSelfDestructTimer()
     {
-        RemoveComponent(67);
+        RemoveComponent(GameComponentsLookup.SelfDestructTimer);
         return this;
     }
 
@@ -1049,13 +1050,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 34 holds a float speed. Nothing here validates it, so zero or negative values are
     /// stored as given.
     /// </summary>
-    public Code.Gameplay.Movement.Speed speed => (Code.Gameplay.Movement.Speed)GetComponent(34);
+    public Code.Gameplay.Movement.Speed speed => (Code.Gameplay.Movement.Speed)GetComponent(GameComponentsLookup.Speed);
     public float Speed => speed.Value;
-    public bool hasSpeed => HasComponent(34);
+    public bool hasSpeed => HasComponent(GameComponentsLookup.Speed);
 
     public GameEntity AddSpeed(float newValue)
     {
-        const int index = 34;
+        const int index = GameComponentsLookup.Speed;
         var component = (Code.Gameplay.Movement.Speed)CreateComponent(index, typeof(Code.Gameplay.Movement.Speed));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1064,7 +1065,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceSpeed(float newValue)
     {
-        const int index = 34;
+        const int index = GameComponentsLookup.Speed;
         var component = (Code.Gameplay.Movement.Speed)CreateComponent(index, typeof(Code.Gameplay.Movement.Speed));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1073,7 +1074,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveSpeed()
     {
-        RemoveComponent(34);
+        RemoveComponent(GameComponentsLookup.Speed);
         return this;
     }
 
@@ -1083,101 +1084,101 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// </summary>
     public bool isStep1
     {
-        get => HasComponent(49);
+        get => HasComponent(GameComponentsLookup.Step1);
         set
         {
             if (value != isStep1)
-                SetFlag(49, value, step1Component);
+                SetFlag(GameComponentsLookup.Step1, value, step1Component);
         }
     }
 
     public bool isStep1Interaction
     {
-        get => HasComponent(50);
+        get => HasComponent(GameComponentsLookup.Step1Interaction);
         set
         {
             if (value != isStep1Interaction)
-                SetFlag(50, value, step1InteractionComponent);
+                SetFlag(GameComponentsLookup.Step1Interaction, value, step1InteractionComponent);
         }
     }
 
     public bool isStep1WindowClosed
     {
-        get => HasComponent(51);
+        get => HasComponent(GameComponentsLookup.Step1WindowClosed);
         set
         {
             if (value != isStep1WindowClosed)
-                SetFlag(51, value, step1WindowClosedComponent);
+                SetFlag(GameComponentsLookup.Step1WindowClosed, value, step1WindowClosedComponent);
         }
     }
 
     public bool isStep2
     {
-        get => HasComponent(52);
+        get => HasComponent(GameComponentsLookup.Step2);
         set
         {
             if (value != isStep2)
-                SetFlag(52, value, step2Component);
+                SetFlag(GameComponentsLookup.Step2, value, step2Component);
         }
     }
 
     public bool isStep2Interaction
     {
-        get => HasComponent(53);
+        get => HasComponent(GameComponentsLookup.Step2Interaction);
         set
         {
             if (value != isStep2Interaction)
-                SetFlag(53, value, step2InteractionComponent);
+                SetFlag(GameComponentsLookup.Step2Interaction, value, step2InteractionComponent);
         }
     }
 
     public bool isStep3
     {
-        get => HasComponent(54);
+        get => HasComponent(GameComponentsLookup.Step3);
         set
         {
             if (value != isStep3)
-                SetFlag(54, value, step3Component);
+                SetFlag(GameComponentsLookup.Step3, value, step3Component);
         }
     }
 
     public bool isStep4
     {
-        get => HasComponent(55);
+        get => HasComponent(GameComponentsLookup.Step4);
         set
         {
             if (value != isStep4)
-                SetFlag(55, value, step4Component);
+                SetFlag(GameComponentsLookup.Step4, value, step4Component);
         }
     }
 
     public bool isStep5
     {
-        get => HasComponent(56);
+        get => HasComponent(GameComponentsLookup.Step5);
         set
         {
             if (value != isStep5)
-                SetFlag(56, value, step5Component);
+                SetFlag(GameComponentsLookup.Step5, value, step5Component);
         }
     }
 
     public bool isStep6
     {
-        get => HasComponent(57);
+        get => HasComponent(GameComponentsLookup.Step6);
         set
         {
             if (value != isStep6)
-                SetFlag(57, value, step6Component);
+                SetFlag(GameComponentsLookup.Step6, value, step6Component);
         }
     }
 
     public bool isTargetMoving
     {
-        get => HasComponent(5);
+        get => HasComponent(GameComponentsLookup.TargetMoving);
         set
         {
             if (value != isTargetMoving)
-                SetFlag(5, value, targetMovingComponent);
+                SetFlag(GameComponentsLookup.TargetMoving, value, targetMovingComponent);
         }
     }
 
@@ -1185,13 +1186,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 6 holds a 2D target position. It is independent of the TargetMoving flag at index 5,
     /// so either can be present without the other.
     /// </summary>
-    public Code.Gameplay.Bots.TargetPosition targetPosition => (Code.Gameplay.Bots.TargetPosition)GetComponent(6);
+    public Code.Gameplay.Bots.TargetPosition targetPosition => (Code.Gameplay.Bots.TargetPosition)GetComponent(GameComponentsLookup.TargetPosition);
     public Vector2 TargetPosition => targetPosition.Value;
-    public bool hasTargetPosition => HasComponent(6);
+    public bool hasTargetPosition => HasComponent(GameComponentsLookup.TargetPosition);
 
     public GameEntity AddTargetPosition(Vector2 newValue)
     {
-        const int index = 6;
+        const int index = GameComponentsLookup.TargetPosition;
         var component = (Code.Gameplay.Bots.TargetPosition)CreateComponent(index, typeof(Code.Gameplay.Bots.TargetPosition));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1200,7 +1201,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceTargetPosition(Vector2 newValue)
     {
-        const int index = 6;
+        const int index = GameComponentsLookup.TargetPosition;
         var component = (Code.Gameplay.Bots.TargetPosition)CreateComponent(index, typeof(Code.Gameplay.Bots.TargetPosition));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1209,7 +1210,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveTargetPosition()
     {
-        RemoveComponent(6);
+        RemoveComponent(GameComponentsLookup.TargetPosition);
         return this;
     }
 
@@ -1217,13 +1218,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 35 holds a Unity Transform reference. It is kept separately from WorldPosition at
     /// index 36, and nothing here keeps the two in sync.
     /// </summary>
-    public Code.Gameplay.Movement.TransformComponent transform => (Code.Gameplay.Movement.TransformComponent)GetComponent(35);
+    public Code.Gameplay.Movement.TransformComponent transform => (Code.Gameplay.Movement.TransformComponent)GetComponent(GameComponentsLookup.Transform);
     public UnityEngine.Transform Transform => transform.Value;
-    public bool hasTransform => HasComponent(35);
+    public bool hasTransform => HasComponent(GameComponentsLookup.Transform);
 
     public GameEntity AddTransform(UnityEngine.Transform newValue)
     {
-        const int index = 35;
+        const int index = GameComponentsLookup.Transform;
         var component = (Code.Gameplay.Movement.TransformComponent)CreateComponent(index, typeof(Code.Gameplay.Movement.TransformComponent));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1232,7 +1233,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceTransform(UnityEngine.Transform newValue)
     {
-        const int index = 35;
+        const int index = GameComponentsLookup.Transform;
         var component = (Code.Gameplay.Movement.TransformComponent)CreateComponent(index, typeof(Code.Gameplay.Movement.TransformComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1241,27 +1242,27 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveTransform()
     {
-        RemoveComponent(35);
+        RemoveComponent(GameComponentsLookup.Transform);
         return this;
     }
 
     public bool isTutorial
     {
-        get => HasComponent(58);
+        get => HasComponent(GameComponentsLookup.Tutorial);
         set
         {
             if (value != isTutorial)
-                SetFlag(58, value, tutorialComponent);
+                SetFlag(GameComponentsLookup.Tutorial, value, tutorialComponent);
         }
     }
 
     public bool isTutorialEndRequest
     {
-        get => HasComponent(59);
+        get => HasComponent(GameComponentsLookup.TutorialEndRequest);
         set
         {
             if (value != isTutorialEndRequest)
-                SetFlag(59, value, tutorialEndRequestComponent);
+                SetFlag(GameComponentsLookup.TutorialEndRequest, value, tutorialEndRequestComponent);
         }
     }
 
@@ -1269,13 +1270,13 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 68 holds the bound view, index 69 a path string and index 70 a prefab. Each is a
     /// separate component, so having one does not imply having the others.
     /// </summary>
-    public Code.Shared.Common.View view => (Code.Shared.Common.View)GetComponent(68);
+    public Code.Shared.Common.View view => (Code.Shared.Common.View)GetComponent(GameComponentsLookup.View);
     public Code.Shared.Infrastructure.View.IEntityView View => view.Value;
-    public bool hasView => HasComponent(68);
+    public bool hasView => HasComponent(GameComponentsLookup.View);
 
     public GameEntity AddView(Code.Shared.Infrastructure.View.IEntityView newValue)
     {
-        const int index = 68;
+        const int index = GameComponentsLookup.View;
         var component = (Code.Shared.Common.View)CreateComponent(index, typeof(Code.Shared.Common.View));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1284,7 +1285,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceView(Code.Shared.Infrastructure.View.IEntityView newValue)
     {
-        const int index = 68;
+        const int index = GameComponentsLookup.View;
         var component = (Code.Shared.Common.View)CreateComponent(index, typeof(Code.Shared.Common.View));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1293,20 +1294,20 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveView()
     {
-        RemoveComponent(68);
+        RemoveComponent(GameComponentsLookup.View);
         return this;
     }
 
-    public Code.Shared.Common.ViewPath viewPath => (Code.Shared.Common.ViewPath)GetComponent(69);
+    public Code.Shared.Common.ViewPath viewPath => (Code.Shared.Common.ViewPath)GetComponent(GameComponentsLookup.ViewPath);
     public string ViewPath => viewPath.Value;
-    public bool hasViewPath => HasComponent(69);
+    public bool hasViewPath => HasComponent(GameComponentsLookup.ViewPath);
 
     /// <summary>
     /// The path string is stored as given. Null or empty values are not rejected here.
     /// </summary>
     public GameEntity AddViewPath(string newValue)
     {
-        const int index = 69;
+        const int index = GameComponentsLookup.ViewPath;
         var component = (Code.Shared.Common.ViewPath)CreateComponent(index, typeof(Code.Shared.Common.ViewPath));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1315,7 +1316,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceViewPath(string newValue)
     {
-        const int index = 69;
+        const int index = GameComponentsLookup.ViewPath;
         var component = (Code.Shared.Common.ViewPath)CreateComponent(index, typeof(Code.Shared.Common.ViewPath));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1324,17 +1325,17 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveViewPath()
     {
-        RemoveComponent(69);
+        RemoveComponent(GameComponentsLookup.ViewPath);
         return this;
     }
 
-    public Code.Shared.Common.ViewPrefab viewPrefab => (Code.Shared.Common.ViewPrefab)GetComponent(70);
+    public Code.Shared.Common.ViewPrefab viewPrefab => (Code.Shared.Common.ViewPrefab)GetComponent(GameComponentsLookup.ViewPrefab);
     public Code.Shared.Infrastructure.View.EntityView ViewPrefab => viewPrefab.Value;
-    public bool hasViewPrefab => HasComponent(70);
+    public bool hasViewPrefab => HasComponent(GameComponentsLookup.ViewPrefab);
 
     public GameEntity AddViewPrefab(Code.Shared.Infrastructure.View.EntityView newValue)
     {
-        const int index = 70;
+        const int index = GameComponentsLookup.ViewPrefab;
         var component = (Code.Shared.Common.ViewPrefab)CreateComponent(index, typeof(Code.Shared.Common.ViewPrefab));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1343,7 +1344,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceViewPrefab(Code.Shared.Infrastructure.View.EntityView newValue)
     {
-        const int index = 70;
+        const int index = GameComponentsLookup.ViewPrefab;
         var component = (Code.Shared.Common.ViewPrefab)CreateComponent(index, typeof(Code.Shared.Common.ViewPrefab));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1352,37 +1353,37 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveViewPrefab()
     {
-        RemoveComponent(70);
+        RemoveComponent(GameComponentsLookup.ViewPrefab);
         return this;
     }
 
     public bool isWardroomTerminal
     {
-        get => HasComponent(62);
+        get => HasComponent(GameComponentsLookup.WardroomTerminal);
         set
         {
             if (value != isWardroomTerminal)
-                SetFlag(62, value, wardroomTerminalComponent);
+                SetFlag(GameComponentsLookup.WardroomTerminal, value, wardroomTerminalComponent);
         }
     }
 
     public bool isWillTerminal
     {
-        get => HasComponent(64);
+        get => HasComponent(GameComponentsLookup.WillTerminal);
         set
         {
             if (value != isWillTerminal)
-                SetFlag(64, value, willTerminalComponent);
+                SetFlag(GameComponentsLookup.WillTerminal, value, willTerminalComponent);
         }
     }
 
     public bool isWinGame
     {
-        get => HasComponent(7);
+        get => HasComponent(GameComponentsLookup.WinGame);
         set
         {
             if (value != isWinGame)
-                SetFlag(7, value, winGameComponent);
+                SetFlag(GameComponentsLookup.WinGame, value, winGameComponent);
         }
     }
 
@@ -1390,16 +1391,16 @@ public sealed class GameEntity : Entity, INamedEntity {
     /// Index 36 holds a 2D world position. Changing it through Replace sends one notification per
     /// call, which matters if it is updated every frame.
     /// </summary>
-    public Code.Gameplay.Movement.WorldPosition worldPosition => (Code.Gameplay.Movement.WorldPosition)GetComponent(36);
+    public Code.Gameplay.Movement.WorldPosition worldPosition => (Code.Gameplay.Movement.WorldPosition)GetComponent(GameComponentsLookup.WorldPosition);
     public Vector2 WorldPosition => worldPosition.Value;
-    public bool hasWorldPosition => HasComponent(36);
+    public bool hasWorldPosition => HasComponent(GameComponentsLookup.WorldPosition);
 
     /// <summary>
     /// Add fails if a position already exists. Movement updates should use ReplaceWorldPosition.
     /// </summary>
     public GameEntity AddWorldPosition(Vector2 newValue)
     {
-        const int index = 36;
+        const int index = GameComponentsLookup.WorldPosition;
         var component = (Code.Gameplay.Movement.WorldPosition)CreateComponent(index, typeof(Code.Gameplay.Movement.WorldPosition));
         component.Value = newValue;
         AddComponent(index, component);
@@ -1408,7 +1409,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity ReplaceWorldPosition(Vector2 newValue)
     {
-        const int index = 36;
+        const int index = GameComponentsLookup.WorldPosition;
         var component = (Code.Gameplay.Movement.WorldPosition)CreateComponent(index, typeof(Code.Gameplay.Movement.WorldPosition));
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -1417,7 +1418,7 @@ public sealed class GameEntity : Entity, INamedEntity {
 
     public GameEntity RemoveWorldPosition()
     {
-        RemoveComponent(36);
+        RemoveComponent(GameComponentsLookup.WorldPosition);
         return this;
     }
 }
