@@ -21,7 +21,7 @@ namespace Code.Gameplay.Pause.Prototyping
     [SerializeField] private UIDocument _document;
     
     private readonly Dictionary<TutorialSteps, Label> _tutorialSteps = new(8); 
-    private Button _closeButton;
+    private Button _exitButton;
     private Label _taskText;
     private Label _eventText;
     private Label _eventTimerText;
@@ -50,14 +50,14 @@ namespace Code.Gameplay.Pause.Prototyping
       _randomEventService.ActivatedChanged += EventActiveChanged;
       _randomEventService.TimerChanged += TimerChanged;
 
-      _closeButton = _document.rootVisualElement.Q<Button>("ExitButton");
-      _closeButton.RegisterCallback<ClickEvent>(ExitButtonClick);
+      _exitButton = _document.rootVisualElement.Q<Button>("ExitButton");
+      _exitButton.RegisterCallback<ClickEvent>(ExitButtonClick);
       
       // Labels are named Step1..StepN, which assumes the TutorialSteps values run from 1 to N with
       // no gaps.
-      int tutorialsStepsCount = Enum.GetNames(typeof(TutorialSteps)).Length;
+      int tutorialStepsCount = Enum.GetNames(typeof(TutorialSteps)).Length;
 
-      for (int i = 1; i <= tutorialsStepsCount; i++)
+      for (int i = 1; i <= tutorialStepsCount; i++)
       {
         TutorialSteps step = (TutorialSteps)i;
         _tutorialSteps[step] = _document.rootVisualElement.Q<Label>($"Step{i}");
@@ -94,7 +94,7 @@ namespace Code.Gameplay.Pause.Prototyping
     /// </summary>
     private void OnDestroy()
     {
-       _closeButton.UnregisterCallback<ClickEvent>(ExitButtonClick);
+       _exitButton.UnregisterCallback<ClickEvent>(ExitButtonClick);
       _questService.OnQuestCompleted -= QuestCompleted;
       _tutorialService.StepStarted -= ShowTutorialStep;
       _tutorialService.StepCompleted -= HideTutorialStep;

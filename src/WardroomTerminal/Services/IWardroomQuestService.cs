@@ -11,7 +11,7 @@ namespace Code.Gameplay.WardroomTerminal.Services
 
 		void AssignBot(int terminalId);
 
-		void RetainBot(int terminalId);
+		void ReleaseBot(int terminalId);
 
 		bool CheckReady(int terminalId);
 	}

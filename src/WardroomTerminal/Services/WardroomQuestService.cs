@@ -5,7 +5,7 @@ namespace Code.Gameplay.WardroomTerminal.Services
 {
 	/// <summary>
 	/// Tracks which registered terminals have a bot. Ids never passed to AddTerminal are ignored by
-	/// AssignBot and RetainBot.
+	/// AssignBot and ReleaseBot.
 	/// </summary>
 	public class WardroomQuestService : IWardroomQuestService
 	{
@@ -33,7 +33,7 @@ namespace Code.Gameplay.WardroomTerminal.Services
 			}
 		}
 
-		public void RetainBot(int terminalId)
+		public void ReleaseBot(int terminalId)
 		{
 			var terminal = _terminals.FirstOrDefault(x => x.TerminalId == terminalId);
 			if (terminal != null)

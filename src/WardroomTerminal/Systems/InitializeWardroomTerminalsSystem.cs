@@ -12,7 +12,7 @@ namespace Code.Gameplay.WardroomTerminal.Systems
         private readonly IWardroomQuestService _wardroomQuestService;
         private readonly IWardroomMinigameService _wardroomMinigameService;
 
-        private readonly IGroup<GameEntity> _teminals;
+        private readonly IGroup<GameEntity> _terminals;
 
         public InitializeWardroomTerminalsSystem(
             GameContext context,
@@ -21,7 +21,7 @@ namespace Code.Gameplay.WardroomTerminal.Systems
         {
             _wardroomQuestService = wardroomQuestService;
             _wardroomMinigameService = wardroomMinigameService;
-            _teminals = context.GetGroup(GameMatcher.AllOf(
+            _terminals = context.GetGroup(GameMatcher.AllOf(
                 GameMatcher.WardroomTerminal,
                 GameMatcher.Id));
         }
@@ -32,7 +32,7 @@ namespace Code.Gameplay.WardroomTerminal.Systems
         /// </summary>
         public void Initialize()
         {
-            foreach (GameEntity entity in _teminals) 
+            foreach (GameEntity entity in _terminals) 
             {
                 _wardroomQuestService.AddTerminal(entity.Id);
                 _wardroomMinigameService.LinkTerminal(entity.Id);

@@ -36,7 +36,7 @@ namespace Code.Gameplay.WardroomTerminal.Systems
 				}
 				else
 				{
-					_wardroomQuestService.RetainBot(terminal.Id);
+					_wardroomQuestService.ReleaseBot(terminal.Id);
 					terminal.isOnline = false;
 				}
 			}

@@ -39,8 +39,8 @@ namespace Code.Infrastructure.Installers
         {
             // Exposes this MonoBehaviour through its interfaces (ICoroutineRunner,
             // IInitializable), so Zenject calls Initialize and services can start coroutines.
-            BindInfrastuctureServices();
-            BindContests();
+            BindInfrastructureServices();
+            BindContexts();
             BindSharedServices();
             BindGameplayServices();
             BindGameplayFactories();
@@ -106,13 +106,13 @@ namespace Code.Infrastructure.Installers
                 .To<CameraProvider>()
                 .AsSingle();
 
-        private void BindInfrastuctureServices() =>
+        private void BindInfrastructureServices() =>
             Container
                 .BindInterfacesTo<BootstrapInstaller>()
                 .FromInstance(this)
                 .AsSingle();
 
-        private void BindContests()
+        private void BindContexts()
         {
             // Entitas contexts are a static shared instance. Binding the existing object means the
             // container and the generated code work on the same entities.
